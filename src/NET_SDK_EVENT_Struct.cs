@@ -3,6 +3,64 @@ using System.Runtime.InteropServices;
 
 namespace DevSdkByCS
 {
+    [StructLayout(LayoutKind.Sequential, Pack = 4)]
+    public struct NET_SDK_DEVICEINFO
+    {
+        public byte localVideoInputNum;
+        public byte audioInputNum;
+        public byte sensorInputNum;
+        public byte sensorOutputNum;
+        public uint displayResolutionMask;
+        public byte videoOuputNum;
+        public byte netVideoOutputNum;
+        public byte netVideoInputNum;
+        public byte IVSNum;
+        public byte presetNumOneCH;
+        public byte cruiseNumOneCH;
+        public byte presetNumOneCruise;
+        public byte trackNumOneCH;
+        public byte userNum;
+        public byte netClientNum;
+        public byte netFirstStreamNum;
+        public byte deviceType;
+        public byte doblueStream;
+        public byte audioStream;
+        public byte talkAudio;
+        public byte bPasswordCheck;
+        public byte defBrightness;
+        public byte defContrast;
+        public byte defSaturation;
+        public byte defHue;
+        public ushort videoInputNum;
+        public ushort deviceID;
+        public uint videoFormat;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 8, ArraySubType = UnmanagedType.U4)]
+        public uint[] function;
+        public uint deviceIP;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 6, ArraySubType = UnmanagedType.U1)]
+        public byte[] deviceMAC;
+        public ushort devicePort;
+        public uint buildDate;
+        public uint buildTime;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 36, ArraySubType = UnmanagedType.U1)]
+        public byte[] deviceName;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 36, ArraySubType = UnmanagedType.U1)]
+        public byte[] firmwareVersion;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 64, ArraySubType = UnmanagedType.U1)]
+        public byte[] kernelVersion;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 36, ArraySubType = UnmanagedType.U1)]
+        public byte[] hardwareVersion;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 36, ArraySubType = UnmanagedType.U1)]
+        public byte[] MCUVersion;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 64, ArraySubType = UnmanagedType.U1)]
+        public byte[] firmwareVersionEx;
+        public uint softwareVer;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 32, ArraySubType = UnmanagedType.U1)]
+        public byte[] szSN;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 28, ArraySubType = UnmanagedType.U1)]
+        public byte[] deviceProduct;
+    }
+
     public enum NET_SDK_ERROR
     {
         NET_SDK_SUCCESS = 0,
@@ -291,6 +349,16 @@ namespace DevSdkByCS
         public NET_SDK_FACE_INFO_LIST_ITEM_GROUPS[] groups;             
     }
 
+    [StructLayout(LayoutKind.Sequential, Pack = 4)]
+    public struct NET_SDK_FACE_INFO_LIST_ITEM_GROUPS
+    {
+        public uint groupId;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 48, ArraySubType = UnmanagedType.U1)]
+        public byte[] guid;
+        public DD_TIME_EX validStartTime;
+        public DD_TIME_EX validEndTime;
+    }
+
     public enum NET_SDK_FACE_MATCH_OPERATE_TYPE
     {
         NET_SDK_GET_FACE_MATCH_SUPPORT = 1,					     
@@ -404,5 +472,20 @@ namespace DevSdkByCS
 	    public uint globalLeaveChildCounter;   
 	    public uint globalLeavePersonCounter;   
 	    public ulong releativePts;   
+    }
+
+    [StructLayout(LayoutKind.Sequential, Pack = 4)]
+    public struct NET_SDK_IVE_PASSLINECOUNT_T
+    {
+        public uint enterCarCount;
+        public uint enterPersonCount;
+        public uint enterBikeCount;
+        public uint leaveCarCount;
+        public uint leavePersonCount;
+        public uint leaveBikeCount;
+        public uint existCarCount;
+        public uint existPersonCount;
+        public int existBikeCount;
+        public uint count;
     }
 }

@@ -83,6 +83,16 @@ namespace DevSdkByCS
     };
 
     [StructLayout(LayoutKind.Sequential, Pack = 4)]
+    public struct GUID
+    {
+        public System.UInt32 Data1;
+        public System.UInt16 Data2;
+        public System.UInt16 Data3;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 8, ArraySubType = UnmanagedType.U1)]
+        public byte[] Data4;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Pack = 4)]
     public struct VEHICLE_PLATE_INFO
     {
         public System.UInt32 dwPlateID;                     //唯一ID标识 

@@ -172,6 +172,34 @@ namespace DevSdkByCS
         public byte[] cardNo;                      //卡号Unicode
     };
     #region 时间
+    [StructLayout(LayoutKind.Sequential, Pack = 4)]
+    public struct DD_TIME
+    {
+        public byte second;                     //秒
+        public byte minute;                     //分
+        public byte hour;                       //时
+        public byte wday;                       //星期 0-6, 星期日为0
+        public byte mday;                       //日 1-31
+        public byte month;                      //月 0-11
+        public UInt16 year;                     //年, 自1900年起
+        public int nTotalseconds;
+        public int nMicrosecond;
+    };
+
+    [StructLayout(LayoutKind.Sequential, Pack = 4)]
+    public struct DD_TIME_EX
+    {
+        public byte second;                     //秒
+        public byte minute;                     //分
+        public byte hour;                       //时
+        public byte wday;                       //星期 0-6, 星期日为0
+        public byte mday;                       //日 1-31
+        public byte month;                      //月 1-12
+        public UInt16 year;                     //年
+        public int nTotalseconds;
+        public int nMicrosecond;
+    };
+
     public enum DD_TIME_ZOME_NAME
     {
         //! GMT-12:00
@@ -692,6 +720,35 @@ namespace DevSdkByCS
 
     #endregion
     #region 搜索IP设备
+    [StructLayout(LayoutKind.Sequential, Pack = 4)]
+    public struct SEARCHED_DEVICE_INFO
+    {
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 64, ArraySubType = UnmanagedType.U1)]
+        public byte[] series;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 64, ArraySubType = UnmanagedType.U1)]
+        public byte[] devName;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16, ArraySubType = UnmanagedType.U1)]
+        public byte[] deviceType;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16, ArraySubType = UnmanagedType.U1)]
+        public byte[] szproductModel;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 32, ArraySubType = UnmanagedType.U1)]
+        public byte[] szVersion;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16, ArraySubType = UnmanagedType.U1)]
+        public byte[] szFactoryName;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16, ArraySubType = UnmanagedType.U1)]
+        public byte[] szEthName;
+        public UInt16 netport;
+        public UInt16 nHttpPort;
+        public UInt32 ipaddr;
+        public UInt32 gateway;
+        public UInt32 netmask;
+        public UInt32 dns1;
+        public UInt32 dns2;
+        public UInt16 nChannelCount;
+        public UInt32 dwSecondIP;
+        public UInt32 dwSecondMask;
+    };
+
     public delegate void IPTool_SearchDataCallBack(IntPtr hwaddr,IntPtr szDevIP,int opt,string szXmlData,IntPtr pParam , string szRecvFromNIC);
     public delegate void IPTool_SearchDataCallBackEx(IntPtr hwaddr, IntPtr szDevIP, int opt, ref SEARCHED_DEVICE_INFO pData, IntPtr pParam, string szRecvFromNIC);
     #endregion
