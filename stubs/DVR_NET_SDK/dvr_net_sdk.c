@@ -118,7 +118,7 @@ enum { LINK_FREE, LINK_ACTIVE, LINK_CLOSING };
 typedef struct
 {
     int state;
-    int id; /* live handle */
+    long long id; /* live handle: the SDK's POINTERHANDLE */
     int userId;
     int fd;
     int command;
@@ -365,7 +365,7 @@ static void run_link(Link *link, void *(*reader)(void *))
 }
 
 /* Under the lock: the active live stream of that handle. */
-static Link *find_stream(int lLiveHandle)
+static Link *find_stream(long long lLiveHandle)
 {
     for (int i = 0; i < MAX_LINKS; i++)
         if (streams[i].state == LINK_ACTIVE && streams[i].id == lLiveHandle)
@@ -416,6 +416,7 @@ BOOL NET_SDK_Cleanup(void)
     {
         end_sessions(0);
         initialized = 0;
+        subscribeCallback = NULL; /* a fresh SDK has no callback until it is set again */
     }
     pthread_mutex_unlock(&lock);
     return ok;
@@ -557,7 +558,7 @@ BOOL NET_SDK_UnSmartSubscrib(int lUserID, int dwCommand, int lChannel, const cha
     return found != NULL;
 }
 
-int NET_SDK_LivePlay(int lUserID, NET_SDK_CLIENTINFO *lpClientInfo, LIVE_DATA_CALLBACK fLiveDataCallBack, void *pUser)
+long long NET_SDK_LivePlay(int lUserID, NET_SDK_CLIENTINFO *lpClientInfo, LIVE_DATA_CALLBACK fLiveDataCallBack, void *pUser)
 {
     Session session;
     char reply[64];
@@ -566,7 +567,7 @@ int NET_SDK_LivePlay(int lUserID, NET_SDK_CLIENTINFO *lpClientInfo, LIVE_DATA_CA
     int fd = request(session.ip, session.port, reply, sizeof reply, "LIVE %s %s %d", session.user, session.password, lpClientInfo->lChannel);
     if (fd < 0)
         return -1;
-    int handle = -1;
+    long long handle = -1;
     pthread_mutex_lock(&lock);
     Link *link = add_link(streams, lUserID, fd);
     if (link)
@@ -581,7 +582,7 @@ int NET_SDK_LivePlay(int lUserID, NET_SDK_CLIENTINFO *lpClientInfo, LIVE_DATA_CA
     return handle;
 }
 
-BOOL NET_SDK_StopLivePlay(int lLiveHandle)
+BOOL NET_SDK_StopLivePlay(long long lLiveHandle)
 {
     pthread_mutex_lock(&lock);
     Link *link = find_stream(lLiveHandle);
@@ -592,7 +593,7 @@ BOOL NET_SDK_StopLivePlay(int lLiveHandle)
 }
 
 /* Kept on the stream; the stand-in has no decoder, so it is never called. */
-BOOL NET_SDK_SetYUVCallBack(int lLiveHandle, YUV_DATA_CALLBACK fYuvCallBack, void *pUser)
+BOOL NET_SDK_SetYUVCallBack(long long lLiveHandle, YUV_DATA_CALLBACK fYuvCallBack, void *pUser)
 {
     pthread_mutex_lock(&lock);
     Link *link = find_stream(lLiveHandle);

@@ -59,5 +59,31 @@ namespace FendatorConnectorTests
             }
             finally { connector.Disconnect(); }
         }
+
+        [Fact]
+        public void AnotherConnectorsFailedLoginOrDisconnectLeavesTheSessionWorking()
+        {
+            using var camera = StartCamera();
+            var connector = Create(camera.Port);
+            var counts = Counts(connector);
+            var other = Create(camera.Port, id: "8");
+            try
+            {
+                Assert.True(connector.ConnectEthernet());
+                Assert.False(Create(camera.Port, password: "wrong").ConnectEthernet());
+                camera.Cross(true);
+                Assert.True(WaitUntil(() => counts.Count == 1));
+
+                Assert.True(other.ConnectEthernet());
+                Assert.True(other.Disconnect());
+                camera.Cross(true);
+                Assert.True(WaitUntil(() => counts.Count == 2));
+            }
+            finally
+            {
+                other.Disconnect();
+                connector.Disconnect();
+            }
+        }
     }
 }

@@ -26,6 +26,8 @@ namespace FendatorConnector
         private NET_SDK_DEVICEINFO _sdkDeviceInfo = new NET_SDK_DEVICEINFO();
         private bool _passlineSubscribed = false;
         private NET_DVR_SUBSCRIBE_REPLY _passlineReply;
+        // GC handles of each live feed's callbacks, freed when the feed stops
+        private readonly Dictionary<int, GCHandle[]> _liveCallbackHandles = new Dictionary<int, GCHandle[]>();
 
         /// <summary>
         /// Constructor that initializes all device parameters and diagnostic settings
@@ -100,7 +102,12 @@ namespace FendatorConnector
                     uint err = DevSdkHelper.NET_SDK_GetLastError();
                     LogMessage($"Login failed. SDK error: {err}");
                     Connected = false;
-                    DevSdkHelper.NET_SDK_Cleanup();
+                    lock (_deviceInstancesLock)
+                    {
+                        // The SDK is shared: clean it up only when no other device is connected
+                        if (_deviceInstances.Count == 0)
+                            DevSdkHelper.NET_SDK_Cleanup();
+                    }
                     return false;
                 }
 
@@ -140,6 +147,7 @@ namespace FendatorConnector
 
                 if (_sdkUserId > 0)
                 {
+                    StopRealTimeReads();
                     try
                     {
                         DevSdkHelper.NET_SDK_Logout(_sdkUserId);
@@ -152,7 +160,12 @@ namespace FendatorConnector
 
                 try
                 {
-                    DevSdkHelper.NET_SDK_Cleanup();
+                    lock (_deviceInstancesLock)
+                    {
+                        // The SDK is shared: clean it up only when no other device is connected
+                        if (_deviceInstances.Count == 0)
+                            DevSdkHelper.NET_SDK_Cleanup();
+                    }
                 }
                 catch
                 {
@@ -313,14 +326,14 @@ namespace FendatorConnector
                 if (!Connected || _sdkUserId <= 0)
                     return false;
 
-                // Set static callback once
+                // Create the static callback once; register it each time, as SDK cleanup forgets it
                 lock (_deviceInstancesLock)
                 {
                     if (_staticSubscribeCallback == null)
                     {
                         _staticSubscribeCallback = StaticSubscribeCallback;
-                        DevSdkHelper.NET_SDK_SetSubscribCallBack(_staticSubscribeCallback, IntPtr.Zero);
                     }
+                    DevSdkHelper.NET_SDK_SetSubscribCallBack(_staticSubscribeCallback, IntPtr.Zero);
                 }
 
                 // Subscribe PASSLINE (IVE passline count: 23)
@@ -334,7 +347,7 @@ namespace FendatorConnector
                     ref _passlineReply);
 
                 _passlineSubscribed = result;
-                return true;
+                return result;
             }
             catch
             {
@@ -677,6 +690,8 @@ namespace FendatorConnector
                     bool result = DevSdkHelper.NET_SDK_StopLivePlay(playHandle);
                     if (result)
                     {
+                        if (_liveCallbackHandles.Remove(playHandle, out GCHandle[] handles))
+                            Array.ForEach(handles, handle => handle.Free());
                         LogMessage("Live feed stopped");
                         return 0;
                     }
@@ -708,12 +723,15 @@ namespace FendatorConnector
                     if (livePlayHandle != -1)
                     {
                         DevSdkHelper.NET_SDK_SetYUVCallBack(livePlayHandle, fYUVDataCallBack, IntPtr.Zero);
+                        _liveCallbackHandles[livePlayHandle] = new[] { gchLiveDataCallback, gchYUVDataCallback };
                         LogMessage($"Live feed started on channel {channel}, handle: {livePlayHandle}");
                         return livePlayHandle;
                     }
                     else
                     {
                         uint dwErrorCode = DevSdkHelper.NET_SDK_GetLastError();
+                        gchLiveDataCallback.Free();
+                        gchYUVDataCallback.Free();
                         LogMessage($"Failed to start live feed. Error code: {dwErrorCode}");
                         return 0;
                     }

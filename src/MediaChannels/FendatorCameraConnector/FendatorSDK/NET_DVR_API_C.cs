@@ -40,13 +40,13 @@ namespace DevSdkByCS
         public static extern bool NET_SDK_UnSmartSubscrib(int lUserID, int dwCommand, int lChannel, IntPtr pInServerAddress, ref int dwResult);
 
         [DllImport("DVR_NET_SDK")]
-        public static extern int NET_SDK_LivePlay(int lUserID, ref NET_SDK_CLIENTINFO lpClientInfo, LIVE_DATA_CALLBACK fLiveDataCallBack, IntPtr pUser);
+        public static extern long NET_SDK_LivePlay(int lUserID, ref NET_SDK_CLIENTINFO lpClientInfo, LIVE_DATA_CALLBACK fLiveDataCallBack, IntPtr pUser);
 
         [DllImport("DVR_NET_SDK")]
-        public static extern bool NET_SDK_StopLivePlay(int lLiveHandle);
+        public static extern bool NET_SDK_StopLivePlay(long lLiveHandle);
 
         [DllImport("DVR_NET_SDK")]
-        public static extern bool NET_SDK_SetYUVCallBack(int lLiveHandle, YUV_DATA_CALLBACK fYuvCallBack, IntPtr pUser);
+        public static extern bool NET_SDK_SetYUVCallBack(long lLiveHandle, YUV_DATA_CALLBACK fYuvCallBack, IntPtr pUser);
 
         // Copies the array into newly allocated unmanaged memory; the caller frees it with Marshal.FreeHGlobal.
         public static IntPtr PointArrayToIntPtr<T>(T[] array) where T : struct

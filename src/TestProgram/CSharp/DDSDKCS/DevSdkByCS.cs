@@ -828,7 +828,7 @@ namespace DevSdkByCS
         //! 有效收件箱数量
         public UInt32 enableRecvAddrNum;
         //! 收件箱列表
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 3, ArraySubType = UnmanagedType.U1)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 3 * 260, ArraySubType = UnmanagedType.U1)]
         public byte[] receiveAddress;
     };
 
