@@ -337,13 +337,12 @@ namespace FendatorConnector
                 }
 
                 // Subscribe PASSLINE (IVE passline count: 23)
-                int dwTimeOut = 0;
                 _passlineReply = default(NET_DVR_SUBSCRIBE_REPLY);
 
                 bool result = DevSdkHelper.NET_SDK_SmartSubscrib(
                     _sdkUserId,
                     PasslineCountCommand,
-                    dwTimeOut,
+                    0,   // lChannel
                     ref _passlineReply);
 
                 _passlineSubscribed = result;
@@ -361,15 +360,15 @@ namespace FendatorConnector
             {
                 if (_passlineSubscribed)
                 {
-                    int consumed = 0;
-                    IntPtr ipServer = DevSdkByCS.DevSdkHelper.PointArrayToIntPtr<byte>( _passlineReply.serverAddress );
+                    int result = 0;
+                    IntPtr ipServer = DevSdkHelper.PointArrayToIntPtr(_passlineReply.serverAddress);
 
                     DevSdkHelper.NET_SDK_UnSmartSubscrib(
                         _sdkUserId,
                         PasslineCountCommand,
-                        0,   // lID
+                        0,   // lChannel
                         ipServer,
-                        ref consumed);
+                        ref result);
 
                     try { Marshal.FreeHGlobal(ipServer); } catch {}
 
