@@ -102,12 +102,7 @@ namespace FendatorConnector
                     uint err = DevSdkHelper.NET_SDK_GetLastError();
                     LogMessage($"Login failed. SDK error: {err}");
                     Connected = false;
-                    lock (_deviceInstancesLock)
-                    {
-                        // The SDK is shared: clean it up only when no other device is connected
-                        if (_deviceInstances.Count == 0)
-                            DevSdkHelper.NET_SDK_Cleanup();
-                    }
+                    CleanupSdkIfUnused();
                     return false;
                 }
 
@@ -160,12 +155,7 @@ namespace FendatorConnector
 
                 try
                 {
-                    lock (_deviceInstancesLock)
-                    {
-                        // The SDK is shared: clean it up only when no other device is connected
-                        if (_deviceInstances.Count == 0)
-                            DevSdkHelper.NET_SDK_Cleanup();
-                    }
+                    CleanupSdkIfUnused();
                 }
                 catch
                 {
@@ -179,6 +169,16 @@ namespace FendatorConnector
                 LogMessage("Erro ao desconectar: " + ex.Message);
                 LogMessage("StackTrace: " + ex.StackTrace);
                 return false;
+            }
+        }
+
+        // The SDK is shared: clean it up only when no other device is connected
+        private static void CleanupSdkIfUnused()
+        {
+            lock (_deviceInstancesLock)
+            {
+                if (_deviceInstances.Count == 0)
+                    DevSdkHelper.NET_SDK_Cleanup();
             }
         }
 
